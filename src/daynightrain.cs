@@ -1,0 +1,104 @@
+using UnityEngine;
+
+public class daynightrain : MonoBehaviour
+{
+	public Material[] skyboxes;
+    public GameObject rain;
+	public GameObject cam;
+	private int time;
+	private int sky;
+	private bool check;
+    // Start is called before the first frame update
+    void Start()
+    {
+		// -1 matches no draw, so the first pick is never rejected as a repeat.
+		GameManager.Instance.tim = -1;
+		GameManager.Instance.daysky = -1;
+		GameManager.Instance.nightsky = -1;
+		time = 0;
+		sky = 0;
+		// The first change comes after 100 s, and later ones every 150 s.
+		Invoke("wait", 100);
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+	
+	public void wait()
+	{
+		// A draw equal to the stored tim, daysky or nightsky recurses for a fresh one. Skyboxes 1
+		// and 3 bring rain, and only while cam is active.
+		int a = Random.Range(0,2);
+		if(a == 0)
+		{
+			if(a == GameManager.Instance.tim)
+				wait();
+			else
+			{
+				GameManager.Instance.tim = a;
+				int b = Random.Range(0,2);
+				if(b == 0)
+				{
+					if(b == GameManager.Instance.daysky)
+						wait();
+					else
+					{
+						rain.SetActive(false);
+						GameManager.Instance.daysky = b;
+						RenderSettings.skybox = skyboxes[0];
+						Invoke("wait", 150);
+					}
+				}
+				else
+				{
+					if(b == GameManager.Instance.daysky)
+						wait();
+					else if(cam.activeSelf)
+					{
+						GameManager.Instance.daysky = b;
+						rain.SetActive(true);
+						RenderSettings.skybox = skyboxes[1];
+						Invoke("wait", 150);
+					}
+				}
+			}
+		}
+		else if(a == 1)
+		{
+			if(a == GameManager.Instance.tim)
+				wait();
+			else
+			{
+				GameManager.Instance.tim = a;
+				int b = Random.Range(0,2);
+				if(b == 0)
+				{
+					if(b == GameManager.Instance.nightsky)
+						wait();
+					else
+					{
+						rain.SetActive(false);
+						GameManager.Instance.nightsky = b;
+						RenderSettings.skybox = skyboxes[2];
+						Invoke("wait", 150);
+					}
+				}
+				else
+				{
+					if(b == GameManager.Instance.nightsky)
+						wait();
+					else if(cam.activeSelf)
+					{
+						rain.SetActive(true);
+						GameManager.Instance.nightsky = b;
+						RenderSettings.skybox = skyboxes[3];
+						Invoke("wait", 150);
+					}
+				}
+			}
+		}
+	}
+}
