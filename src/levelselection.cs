@@ -76,48 +76,48 @@ public class levelselection : MonoBehaviour
 		
         // Each saved key n maps to card index n-1 and padlock index n-2. Example: LEVEL_2 maps to
         // levels[1] and locked[0].
-        if (PlayerPrefsX1.GetBool("LEVEL_2_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_2_LOCKED") == false) {
             levels[1].GetComponent<tk2dButton>().enabled = true;
             this.locked[0].SetActive(false);
             Debug.Log("ok");
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_3_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_3_LOCKED") == false) {
             levels[2].GetComponent<tk2dButton>().enabled = true;
             this.locked[1].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_4_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_4_LOCKED") == false) {
             levels[3].GetComponent<tk2dButton>().enabled = true;
             this.locked[2].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_5_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_5_LOCKED") == false) {
             levels[4].GetComponent<tk2dButton>().enabled = true;
             this.locked[3].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_6_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_6_LOCKED") == false) {
             levels[5].GetComponent<tk2dButton>().enabled = true;
             this.locked[4].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_7_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_7_LOCKED") == false) {
             levels[6].GetComponent<tk2dButton>().enabled = true;
             this.locked[5].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_8_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_8_LOCKED") == false) {
             levels[7].GetComponent<tk2dButton>().enabled = true;
             this.locked[6].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_9_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_9_LOCKED") == false) {
             levels[8].GetComponent<tk2dButton>().enabled = true;
             this.locked[7].SetActive(false);
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_10_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_10_LOCKED") == false) {
             levels[9].GetComponent<tk2dButton>().enabled = true;
             this.locked[8].SetActive(false);
         }
         
-        if (PlayerPrefsX1.GetBool("LEVEL_11_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_11_LOCKED") == false) {
             
         }
-        if (PlayerPrefsX1.GetBool("LEVEL_12_LOCKED") == false) {
+        if (PlayerPrefsX.GetBool("LEVEL_12_LOCKED") == false) {
             
         }
 		
@@ -698,7 +698,7 @@ public class levelselection : MonoBehaviour
 			
 			// Play is only shown when the card now centered is unlocked. The key number matches
 			// the new i, one higher than the index of the centered card.
-			if (PlayerPrefsX1.GetBool("LEVEL_2_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_2_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -737,7 +737,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [2], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_3_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_3_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -774,7 +774,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [3], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_4_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_4_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -810,7 +810,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [4], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_5_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_5_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -847,7 +847,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [5], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_6_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_6_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -884,7 +884,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [6], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_7_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_7_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -921,7 +921,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [7], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_8_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_8_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -958,7 +958,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [8], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_9_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_9_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -996,7 +996,7 @@ public class levelselection : MonoBehaviour
 			// Card 10 is the last card reached by sliding, so the next arrow is hidden here.
 			next.SetActive (false);
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_10_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_10_LOCKED") == false) {
 
 				play1.SetActive (true);
 			
@@ -1035,7 +1035,7 @@ public class levelselection : MonoBehaviour
 			levels [11].SetActive (true);
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_12_LOCKED")) {
+			if (PlayerPrefsX.GetBool("LEVEL_12_LOCKED")) {
 				
 				play1.SetActive (false);
 			
@@ -1095,7 +1095,7 @@ public class levelselection : MonoBehaviour
 			
 			levels [10].SetActive (true);
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_11_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_11_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1114,7 +1114,7 @@ public class levelselection : MonoBehaviour
 			
 			levels [9].SetActive (true);
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_10_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_10_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1153,7 +1153,7 @@ public class levelselection : MonoBehaviour
 			
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_9_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_9_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1188,7 +1188,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [7], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_8_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_8_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1223,7 +1223,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [6], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_7_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_7_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1258,7 +1258,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [5], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_6_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_6_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1293,7 +1293,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [4], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_5_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_5_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1328,7 +1328,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [3], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_4_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_4_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1363,7 +1363,7 @@ public class levelselection : MonoBehaviour
 			iTween.ScaleTo (this.levels [2], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_3_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_3_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1397,7 +1397,7 @@ public class levelselection : MonoBehaviour
 			
 			iTween.ScaleTo (this.levels [1], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_2_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_2_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
@@ -1429,7 +1429,7 @@ public class levelselection : MonoBehaviour
 			
 			iTween.ScaleTo (this.levels [0], iTween.Hash ("x", 1.25f, "y", 1.25f, "z", 1.25f, "easeType", iTween.EaseType.linear, "time", 0.2f, "islocal", true));
 			
-			if (PlayerPrefsX1.GetBool("LEVEL_1_LOCKED") == false) {
+			if (PlayerPrefsX.GetBool("LEVEL_1_LOCKED") == false) {
 				
 				play1.SetActive (true);
 			
