@@ -84,8 +84,8 @@ public class Parkingnew : MonoBehaviour
         if (bar.activeSelf && parking && fillingbar.GetComponent<Image>().fillAmount == 1 && !first)
         {
             UnityEngine.Debug.Log(fillingbar.GetComponent<Image>().fillAmount);
-            // Freezes the car and takes input away before the boarding scene. endingpart clears
-            // isKinematic again.
+            // Freezes the car and takes input away before the boarding scene. endingpart gives
+            // both back.
             gameObject.GetComponent<Rigidbody>().isKinematic = true;
             gameObject.GetComponent<RCC_CarControllerV3>().canControl = false;
             parking = false;
@@ -711,6 +711,7 @@ public class Parkingnew : MonoBehaviour
         // Releases the freeze set in Update once the next stage is laid out. This runs for every
         // level, even when no branch matched.
         gameObject.GetComponent<Rigidbody>().isKinematic = false;
+        gameObject.GetComponent<RCC_CarControllerV3>().canControl = true;
     }
     /// <summary>
     /// Hides one drops element by zero scale, and the element depends on the level range. Levels 1

@@ -120,6 +120,11 @@ public class levelselection : MonoBehaviour
         if (PlayerPrefsX.GetBool("LEVEL_12_LOCKED") == false) {
             
         }
+		// A won level plays the reveal of the level it opens.
+		if (GameManager.Instance.gamewin) {
+			count = GameManager.Instance.i_CurrentLevel + 1;
+			glow ();
+		}
 		
 	}
 	
@@ -221,7 +226,7 @@ public class levelselection : MonoBehaviour
 			StartCoroutine (fadeIn ());
 		} else if (this.load == 12) {
 			this.loadingimage [11].SetActive (true);
-			this.load = 12;
+			this.load = 13;
 			StartCoroutine (fadeIn ());
 		} else if (this.load == 13) {
 			this.loadingimage [12].SetActive (true);
@@ -295,6 +300,10 @@ public class levelselection : MonoBehaviour
 			this.loadingimage [29].SetActive (true);
 			this.load = 31;
 			StartCoroutine (fadeIn ());
+		} else if (this.load == 31) {
+			this.loadingimage [30].SetActive (true);
+			this.load = 32;
+			StartCoroutine (fadeIn ());
 		} else if (this.load == 32) {
 			this.loadingimage [31].SetActive (true);
 			this.load = 33;
@@ -343,6 +352,7 @@ public class levelselection : MonoBehaviour
 		next.SetActive (false);
 		back.SetActive (false);
 		loading.SetActive (true);
+		StartCoroutine (fadeIn ());
 		
 		// The button's renderer and tk2dButton are turned off so it cannot be pressed twice.
 		play1.GetComponent<MeshRenderer>().enabled = false;
@@ -642,6 +652,7 @@ public class levelselection : MonoBehaviour
 		Debug.Log (GameManager.Instance.i_CurrentLevel);
 		TsAdsManager.ShowAdmobInterstitial ();
 		bar = Application.LoadLevelAsync (2);
+		isok = true;
 		
 	}
 	

@@ -404,6 +404,7 @@ public class levelselection1 : MonoBehaviour {
 		// Loads build index 2. The returned operation is discarded, so load progress is not
 		// tracked here.
 		Application.LoadLevelAsync(2);
+		isok = true;
 		// The interstitial is requested in the same frame the async load begins.
 		TsAdsManager.ShowAdmobInterstitial ();
 	}
