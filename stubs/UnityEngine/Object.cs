@@ -59,8 +59,6 @@ namespace UnityEngine
             if (c is Transform t && transform != null)
             {
                 components.Remove(transform);
-                t.localPosition = transform.localPosition;
-                t.localScale = transform.localScale;
                 transform = t;
             }
             components.Add(c);
