@@ -60,9 +60,10 @@ public static class Host
                     break;
             }
         }
-        catch (Exception e) when (e is ArgumentException || e is FormatException || e is IndexOutOfRangeException)
+        catch (Exception e)
         {
-            Console.WriteLine("error: " + e.Message);
+            // A script's exception is printed as Unity logs it, and the run goes on.
+            Console.WriteLine("error: " + (e.InnerException ?? e).Message);
         }
     }
 

@@ -28,9 +28,7 @@ namespace UnityEngine
             {
                 if (m.Name != methodName || m.GetParameters().Length > 1)
                     continue;
-                object result = m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-                if (result is IEnumerator routine)
-                    StartCoroutine(routine);
+                m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
                 return true;
             }
             return false;
