@@ -310,6 +310,7 @@ public class Parkingnew : MonoBehaviour
         control[0].transform.localScale = Vector3.one;
         control[1].transform.localScale = Vector3.one;
         control[10].SetActive(true);
+        control[5].SetActive(true);
         control[5].transform.localScale = Vector3.one;
         control[6].transform.localScale = Vector3.one;
         // GameManager.Instance.i picks which extra controls come back. A value of 2 restores

@@ -30,7 +30,8 @@ public class daynightrain : MonoBehaviour
 	public void wait()
 	{
 		// A draw equal to the stored tim, daysky or nightsky recurses for a fresh one. Skyboxes 1
-		// and 3 bring rain, and only while cam is active.
+		// and 3 bring rain, and only while cam is active; with cam inactive the sky stays until the
+		// next draw.
 		int a = Random.Range(0,2);
 		if(a == 0)
 		{
@@ -63,6 +64,8 @@ public class daynightrain : MonoBehaviour
 						RenderSettings.skybox = skyboxes[1];
 						Invoke("wait", 150);
 					}
+					else
+						Invoke("wait", 150);
 				}
 			}
 		}
@@ -97,6 +100,8 @@ public class daynightrain : MonoBehaviour
 						RenderSettings.skybox = skyboxes[3];
 						Invoke("wait", 150);
 					}
+					else
+						Invoke("wait", 150);
 				}
 			}
 		}

@@ -366,11 +366,11 @@ public class levelselection1 : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Play does not set levelselect. wait sends whatever select last stored, or 0 if select never
-	/// ran on this instance.
+	/// Play sends level, which Start and the paging keep, through wait.
 	/// </summary>
 	public void Play(){
 		Debug.Log (GameManager.Instance.i_CurrentLevel);
+		levelselect = level;
 			// Scaling to zero hides these objects without deactivating them. Later SetActive(true)
 			// calls in stop, stop1, stop2 or back1 therefore leave them invisible.
 			play1.transform.localScale = new Vector3 (0, 0, 0);

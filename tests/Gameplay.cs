@@ -41,7 +41,7 @@ public class Gameplay : Play
         Assert.False(Active("passanger0"));
         Assert.Equal(1, Scale("control0"));
         Assert.Equal(1, Scale("control1"));
-        Assert.True(Active("control9") && Active("control10"));
+        Assert.True(Active("control5") && Active("control9") && Active("control10"));
         Assert.False(Active("fadeImg"));
         Assert.False(Get<Rigidbody>("Bus").isKinematic);
         Assert.True(Get<RCC_CarControllerV3>("Bus").canControl);

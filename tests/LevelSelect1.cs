@@ -43,6 +43,15 @@ public class LevelSelect1 : Play
     }
 
     [Fact]
+    public void PlayLoadsTheWindowsLevel()
+    {
+        Game.i_CurrentLevel = 4;
+        Run("load levelselection1", "wait 0.1", "send LevelSelect Play", "wait 1");
+        Assert.Equal(2, Engine.scene);
+        Assert.Equal(4, Game.i_CurrentLevel);
+    }
+
+    [Fact]
     public void LockedLevelDoesNothingWhenSelected()
     {
         Run("pref LEVEL_6_LOCKED 1", "load levelselection1", "wait 0.1", "send LevelSelect select 6", "wait 1");

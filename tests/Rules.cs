@@ -103,5 +103,14 @@ public class Rules : Play
             Assert.NotEqual(skyboxes[1], RenderSettings.skybox);
             Assert.NotEqual(skyboxes[3], RenderSettings.skybox);
         }
+        // The draws go on, so rain comes once the cam is back.
+        Find("cam").SetActive(true);
+        bool rained = false;
+        for (int n = 0; n < 3; n++)
+        {
+            Run("wait 150");
+            rained |= Active("rain");
+        }
+        Assert.True(rained);
     }
 }
