@@ -9,11 +9,11 @@ public class carai : MonoBehaviour
 	public GameObject fire;
 	public GameObject health;
 	public GameObject[] trye;
-	private bool ok;
+	private bool wrecked;
     // Start is called before the first frame update
     void Start()
     {
-		ok = false;
+		wrecked = false;
     }
 
     // Update is called once per frame
@@ -32,10 +32,10 @@ public class carai : MonoBehaviour
 		{
 			fill.GetComponent<Image>().fillAmount -= 0.25f;
 		}
-		if(fill.GetComponent<Image>().fillAmount <= 0 && !ok)
+		if(fill.GetComponent<Image>().fillAmount <= 0 && !wrecked)
 		{
-			// ok makes each kill count once.
-			ok = true;	
+			// wrecked makes each kill count once.
+			wrecked = true;	
 			health.SetActive(false);			
 			fire.SetActive(true);
 			iTween.Pause(trye[0]);
