@@ -32,34 +32,34 @@ public class daynightrain : MonoBehaviour
 		// A draw equal to the stored tim, daysky or nightsky recurses for a fresh one. Skyboxes 1
 		// and 3 bring rain, and only while cam is active; with cam inactive the sky stays until the
 		// next draw.
-		int a = Random.Range(0,2);
-		if(a == 0)
+		int drawnTime = Random.Range(0,2);
+		if(drawnTime == 0)
 		{
-			if(a == GameManager.Instance.tim)
+			if(drawnTime == GameManager.Instance.tim)
 				wait();
 			else
 			{
-				GameManager.Instance.tim = a;
-				int b = Random.Range(0,2);
-				if(b == 0)
+				GameManager.Instance.tim = drawnTime;
+				int drawnSky = Random.Range(0,2);
+				if(drawnSky == 0)
 				{
-					if(b == GameManager.Instance.daysky)
+					if(drawnSky == GameManager.Instance.daysky)
 						wait();
 					else
 					{
 						rain.SetActive(false);
-						GameManager.Instance.daysky = b;
+						GameManager.Instance.daysky = drawnSky;
 						RenderSettings.skybox = skyboxes[0];
 						Invoke("wait", 150);
 					}
 				}
 				else
 				{
-					if(b == GameManager.Instance.daysky)
+					if(drawnSky == GameManager.Instance.daysky)
 						wait();
 					else if(cam.activeSelf)
 					{
-						GameManager.Instance.daysky = b;
+						GameManager.Instance.daysky = drawnSky;
 						rain.SetActive(true);
 						RenderSettings.skybox = skyboxes[1];
 						Invoke("wait", 150);
@@ -69,34 +69,34 @@ public class daynightrain : MonoBehaviour
 				}
 			}
 		}
-		else if(a == 1)
+		else if(drawnTime == 1)
 		{
-			if(a == GameManager.Instance.tim)
+			if(drawnTime == GameManager.Instance.tim)
 				wait();
 			else
 			{
-				GameManager.Instance.tim = a;
-				int b = Random.Range(0,2);
-				if(b == 0)
+				GameManager.Instance.tim = drawnTime;
+				int drawnSky = Random.Range(0,2);
+				if(drawnSky == 0)
 				{
-					if(b == GameManager.Instance.nightsky)
+					if(drawnSky == GameManager.Instance.nightsky)
 						wait();
 					else
 					{
 						rain.SetActive(false);
-						GameManager.Instance.nightsky = b;
+						GameManager.Instance.nightsky = drawnSky;
 						RenderSettings.skybox = skyboxes[2];
 						Invoke("wait", 150);
 					}
 				}
 				else
 				{
-					if(b == GameManager.Instance.nightsky)
+					if(drawnSky == GameManager.Instance.nightsky)
 						wait();
 					else if(cam.activeSelf)
 					{
 						rain.SetActive(true);
-						GameManager.Instance.nightsky = b;
+						GameManager.Instance.nightsky = drawnSky;
 						RenderSettings.skybox = skyboxes[3];
 						Invoke("wait", 150);
 					}
