@@ -23,7 +23,7 @@ public class levelselection : MonoBehaviour
 	
 	public  GameObject[] leveimg;
 	
-	private int a;
+	private int forwardMoves;
 	
 	public  GameObject[] locked;
 	
@@ -40,7 +40,7 @@ public class levelselection : MonoBehaviour
 	
 	public  GameObject filling;
 	public  AsyncOperation bar;
-	private bool isok;
+	private bool loadStarted;
 	
 	private int i=1;
 	
@@ -136,9 +136,9 @@ public class levelselection : MonoBehaviour
 		// Landscape is enforced on every frame.
 		Screen.orientation = ScreenOrientation.Landscape;
 		
-		// isok gates the loading-bar update. Update reads bar only while isok is true, so bar
-		// needs a value before isok is set.
-		if (isok) {
+		// loadStarted gates the loading-bar update. Update reads bar only while loadStarted is
+		// true, so bar needs a value before loadStarted is set.
+		if (loadStarted) {
 			// The ClipRect width follows the async progress from 0 to 1. Once the load is done the
 			// bar is forced to full width.
 			if (bar.isDone)
@@ -652,7 +652,7 @@ public class levelselection : MonoBehaviour
 		Debug.Log (GameManager.Instance.i_CurrentLevel);
 		TsAdsManager.ShowAdmobInterstitial ();
 		bar = Application.LoadLevelAsync (2);
-		isok = true;
+		loadStarted = true;
 		
 	}
 	
@@ -719,7 +719,7 @@ public class levelselection : MonoBehaviour
 			
 			}
 			
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 2) {
 			
@@ -757,7 +757,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 3) {
 			
@@ -794,7 +794,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 4) {
 			
@@ -830,7 +830,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 5) {
 			
@@ -867,7 +867,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 6) {
 			
@@ -904,7 +904,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 7) {
 			
@@ -941,7 +941,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 8) {
 			
@@ -978,7 +978,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 9) {
 			
@@ -1016,7 +1016,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 10) {
 			
@@ -1031,7 +1031,7 @@ public class levelselection : MonoBehaviour
 			levels [10].SetActive (true);
 			
 			
-			a++;
+			forwardMoves++;
 		
 		} else if (this.i == 11) {
 			
@@ -1051,7 +1051,7 @@ public class levelselection : MonoBehaviour
 				play1.SetActive (false);
 			
 			}
-			a++;
+			forwardMoves++;
 		
 		} 
 	

@@ -17,7 +17,7 @@ public class levelselection1 : MonoBehaviour {
 	/// <summary>
 	/// Goes up on every forward move and never comes down. back1 only tests whether it is nonzero.
 	/// </summary>
-	private int a;
+	private int forwardMoves;
 	/// <summary>
 	/// One-based level number that wait writes to GameManager before loading.
 	/// </summary>
@@ -41,18 +41,18 @@ public class levelselection1 : MonoBehaviour {
 	public GameObject play1;
 
 	public AsyncOperation bar;
-	bool isok;
+	bool loadStarted;
 
 	void Start () {
 		// Invoke looks the method up by name, so renaming starting or wait breaks the call without
 		// a compile error.
 		Invoke ("starting", 1f);
-		isok = false;
+		loadStarted = false;
 		AudioListener.pause = false;
 
 		// A current level N from 2 to 10 opens the window on cards N-1 to N+1 with i = N-1. Any
-		// other value keeps the layout as the scene has it, with i and a at zero, so back1 has
-		// nothing to undo.
+		// other value keeps the layout as the scene has it, with i and forwardMoves at zero, so
+		// back1 has nothing to undo.
 		if (GameManager.Instance.i_CurrentLevel == 2) {
 			i = 1;
 			if (i == 1) {
@@ -68,7 +68,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [3].SetActive (true);
 				levels [3].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				// A nonzero value is what lets back1 step back from the page Start opened on.
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 				back.SetActive (true);
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 3) {
@@ -87,7 +87,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [4].SetActive (true);
 				levels [4].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 4) {
 			i = 3;
@@ -107,7 +107,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [5].SetActive (true);
 				levels [5].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 5) {
 			i = 4;
@@ -129,7 +129,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [6].SetActive (true);
 				levels [6].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 6) {
 			i = 5;
@@ -152,7 +152,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [7].SetActive (true);
 				levels [7].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 7) {
 			i = 6;
@@ -178,7 +178,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [8].SetActive (true);
 				levels [8].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 8) {
 			i = 7;
@@ -204,7 +204,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [9].SetActive (true);
 				levels [9].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 9) {
 			i = 8;
@@ -229,7 +229,7 @@ public class levelselection1 : MonoBehaviour {
 				levels [10].SetActive (true);
 				levels [10].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 				back.SetActive (true);
-				a = a + 1; 
+				forwardMoves = forwardMoves + 1; 
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 10) {
 			i = 9;
@@ -259,7 +259,7 @@ public class levelselection1 : MonoBehaviour {
 				// further to page to.
 				next.SetActive (false);
 				back.SetActive (true);
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		} else if (GameManager.Instance.i_CurrentLevel == 11) {
 			i = 10;
@@ -291,7 +291,7 @@ public class levelselection1 : MonoBehaviour {
 				// Level 11 reuses level 10's window. Resetting i to 9 keeps it matching the cards
 				// shown, so back1 steps to i = 8 as usual.
 				i = 9;
-				a = a + 1;
+				forwardMoves = forwardMoves + 1;
 			}
 		}
 
@@ -346,7 +346,7 @@ public class levelselection1 : MonoBehaviour {
 		// Set on every frame, so anything else that changes the orientation on this screen is
 		// undone on the next frame.
 		Screen.orientation = ScreenOrientation.LandscapeLeft;
-		if (isok) {
+		if (loadStarted) {
 			// Adds 0.065 per frame. Starting from 0 it reaches 1 on the 16th frame, since 15 ×
 			// 0.065 = 0.975. Because the step is per frame, the bar fills faster at higher frame
 			// rates.
@@ -404,7 +404,7 @@ public class levelselection1 : MonoBehaviour {
 		// Loads build index 2. The returned operation is discarded, so load progress is not
 		// tracked here.
 		Application.LoadLevelAsync(2);
-		isok = true;
+		loadStarted = true;
 		// The interstitial is requested in the same frame the async load begins.
 		TsAdsManager.ShowAdmobInterstitial ();
 	}
@@ -429,7 +429,7 @@ public class levelselection1 : MonoBehaviour {
 			levels [3].SetActive (true);
 			levels [3].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 			back.SetActive (true);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 2) {
@@ -444,7 +444,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [4].SetActive (true);
 			levels [4].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 3) {
@@ -461,7 +461,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [5].SetActive (true);
 			levels [5].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 4) {
@@ -480,7 +480,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [6].SetActive (true);
 			levels [6].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 5) {
@@ -500,7 +500,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [7].SetActive (true);
 			levels [7].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 6) {
@@ -522,7 +522,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [8].SetActive (true);
 			levels [8].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 7) {
@@ -544,7 +544,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [9].SetActive (true);
 			levels [9].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 8) {
@@ -567,7 +567,7 @@ public class levelselection1 : MonoBehaviour {
 
 			levels [10].SetActive (true);
 			levels [10].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
-			a = a + 1; 
+			forwardMoves = forwardMoves + 1; 
 
 
 		} else if (i == 9) {
@@ -593,36 +593,36 @@ public class levelselection1 : MonoBehaviour {
 			levels [11].GetComponent<RectTransform> ().localPosition = new Vector3 (550, -49.8f, 0);
 			// The window now ends on the last card, so next is hidden.
 			next.SetActive (false);
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 10) {
 			level = 11;
 
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 11) {
 			level = 12;
 
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 12) {
 			level = 13;
 
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 
 		} else if (i == 13) {
 			level = 14;
 
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 		} else if (i == 14) {
 			level = 15;
 
-			a = a + 1;
+			forwardMoves = forwardMoves + 1;
 
 		}
 	}
@@ -667,9 +667,9 @@ public class levelselection1 : MonoBehaviour {
 			// The step lands on the first page, where there is nothing further back.
 			back.SetActive (false);
 		}
-		// While a is zero the window has never moved forward, so i is not decremented and the
-		// cards stay as they are.
-		if (a != 0) {
+		// While forwardMoves is zero the window has never moved forward, so i is not decremented
+		// and the cards stay as they are.
+		if (forwardMoves != 0) {
 			i = i - 1;
 			if (i == 0) {
 				Debug.Log ("dc");
